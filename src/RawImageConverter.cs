@@ -1,0 +1,35 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace BatchCrap
+{
+    class RawImageConverter
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            string dir = Environment.CurrentDirectory;
+            string[] files = Directory.GetFiles(dir + @"\raw");
+            Console.WriteLine("Working... " + files.Length + " file(s)");
+            for (int i = 0; i < files.Length; i++)
+            {
+                string fileName = files[i].Substring(files[i].LastIndexOf(@"\") + 1, files[i].Length - (files[i].LastIndexOf(@"\") + 1));
+                // Paths are relative to the working folder, so the tool resolves "raw\x" and
+                // "bmp\x.bmp" against it; output name appends ".bmp" to the full name, e.g.
+                // "a.tex" becomes "a.tex.bmp".
+                ProcessStartInfo processInfo = new ProcessStartInfo(dir + @"\deswizzle.exe", "\"raw\\" + fileName + "\" \"bmp\\" + fileName + ".bmp\"");
+                processInfo.RedirectStandardOutput = true;
+                processInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                // Redirecting output requires UseShellExecute false.
+                processInfo.UseShellExecute = false;
+                Process Process = Process.Start(processInfo);
+                // Waits at most 2000 ms; a slow conversion is not killed, so the loop moves on
+                // while it may still be running and several tools can overlap.
+                Process.WaitForExit(2000);
+            }
+            Console.WriteLine("Done!");
+            Console.ReadLine();
+        }
+    }
+}
