@@ -14,7 +14,7 @@ namespace BatchCrap
             Console.WriteLine("Working... " + files.Length + " file(s)");
             for (int i = 0; i < files.Length; i++)
             {
-                string fileName = files[i].Substring(files[i].LastIndexOf(@"\") + 1, files[i].Length - (files[i].LastIndexOf(@"\") + 1));
+                string fileName = Path.GetFileName(files[i]);
                 // Paths are relative to the working folder, so the tool resolves "raw\x" and
                 // "bmp\x.bmp" against it; output name appends ".bmp" to the full name, e.g.
                 // "a.tex" becomes "a.tex.bmp".
