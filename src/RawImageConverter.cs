@@ -24,9 +24,10 @@ namespace BatchCrap
                 // Redirecting output requires UseShellExecute false.
                 processInfo.UseShellExecute = false;
                 Process Process = Process.Start(processInfo);
-                // Waits at most 2000 ms; a slow conversion is not killed, so the loop moves on
-                // while it may still be running and several tools can overlap.
+                // Reading the output to its end keeps the pipe from filling and waits for the tool.
+                Process.StandardOutput.ReadToEnd();
                 Process.WaitForExit(2000);
+                Process.Dispose();
             }
             Console.WriteLine("Done!");
             Console.ReadLine();

@@ -7,6 +7,8 @@ w=$(mktemp -d); cp out/*.exe $w; cd $w; mkdir raw bmp
 head -c 64 /dev/urandom >raw/a; head -c 256 /dev/urandom >raw/b
 out=$(echo | MONO_IOMAP=all mono RawImageConverter.exe)
 [[ $out == *"Working... 2 file(s)"*Done!* ]] || fail "$out"
-for i in {1..20}; do [ -s bmp/a.bmp -a -s bmp/b.bmp ] && break; sleep .5; done
 [ -s bmp/a.bmp -a -s bmp/b.bmp ] || fail "no bmp"
+# A tool that fills the output pipe and runs past 2 s must still be waited for.
+printf '#!/bin/sh\nseq 30000;sleep 3;touch slow' >deswizzle.exe; chmod +x deswizzle.exe; rm raw/b
+echo | MONO_IOMAP=all mono RawImageConverter.exe >/dev/null; [ -e slow ] || fail slow
 echo "1 passed, 0 failed"
