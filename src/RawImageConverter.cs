@@ -23,11 +23,11 @@ namespace BatchCrap
                 processInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 // Redirecting output requires UseShellExecute false.
                 processInfo.UseShellExecute = false;
-                Process Process = Process.Start(processInfo);
+                Process process = Process.Start(processInfo);
                 // Reading the output to its end keeps the pipe from filling and waits for the tool.
-                Process.StandardOutput.ReadToEnd();
-                Process.WaitForExit(2000);
-                Process.Dispose();
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit(2000);
+                process.Dispose();
             }
             Console.WriteLine("Done!");
             Console.ReadLine();
